@@ -1,0 +1,31 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+using Boo.Lang;
+using UnityScript.Lang;
+[Serializable]
+public class nextlevel3 : MonoBehaviour
+{
+    public Font pauseMenuFont;
+    public virtual void Update()
+    {
+    }
+    public virtual void OnGUI()
+    {
+        GUI.skin.box.font = pauseMenuFont;
+        GUI.skin.button.font = pauseMenuFont;
+        GUI.Box(new Rect((float)((Screen.width / 2) - 250), (float)((Screen.height / 2) - 120), 250f, 250f), "WELL DONE");
+        if (GUI.Button(new Rect((float)((Screen.width / 2) - 250), (float)((Screen.height / 2) - 60), 250f, 70f), "NEXT LEVEL"))
+        {
+            Application.LoadLevel("Zombie5");
+        }
+        if (GUI.Button(new Rect((float)((Screen.width / 2) - 250), (float)((Screen.height / 2) + 60), 250f, 70f), "QUIT"))
+        {
+            // Quit has no effect in the editor or on platforms that ignore it.
+            Application.Quit();
+        }
+    }
+    public virtual void Main()
+    {
+    }
+}
