@@ -29,7 +29,7 @@ public class Player
         switch (words[0])
         {
             case "tap": Tap(Number(words[1]), Number(words[2])); break;
-            case "hold": Input.held.Add(words[1]); Frame(); break;
+            case "hold": if (Input.held.Add(words[1])) Input.pressed.Add(words[1]); Frame(); Input.pressed.Clear(); break;
             case "release": Input.held.Remove(words[1]); Frame(); break;
             case "wait": Wait(Number(words[1])); break;
             default: throw new FormatException();

@@ -26,12 +26,14 @@ namespace UnityEngine
         public static Touch[] touches = new Touch[0];
         /// <summary>Buttons held down by name: "Fire1", or "mouse0".."mouse2".</summary>
         public static readonly HashSet<string> held = new HashSet<string>();
+        /// <summary>Buttons that went down in this frame.</summary>
+        public static readonly HashSet<string> pressed = new HashSet<string>();
 
         public static int touchCount => touches.Length;
 
         public static Touch GetTouch(int index) => touches[index];
 
-        public static bool GetButton(string buttonName) => held.Contains(buttonName);
+        public static bool GetButtonDown(string buttonName) => pressed.Contains(buttonName);
 
         public static bool GetMouseButton(int button) => held.Contains("mouse" + button);
     }

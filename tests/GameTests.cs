@@ -38,21 +38,22 @@ public class GameTests
     }
 
     [Fact]
-    public void Gun_fires_each_frame_on_Fire1_and_on_a_tap_but_not_while_reloading()
+    public void Gun_fires_once_a_press_of_Fire1_and_a_tap_but_not_while_reloading()
     {
         var player = new Player("rocks");
         player.Run("hold Fire1");
         player.Wait(0.1f);
         player.Run("release Fire1");
-        Assert.Equal(6, Count("Bullet(Clone)"));
-        Assert.All(Engine.objects.Where(o => o.name == "Bullet(Clone)"), b => Assert.True(b.transform.position.z > 2));
+        Assert.Equal(1, Count("Bullet(Clone)"));
+        Assert.True(Find("Bullet(Clone)").transform.position.z > 2);
         player.Tap(1000, FireY);
-        Assert.Equal(6, Count("Bullet(Clone)"));
+        Assert.Equal(1, Count("Bullet(Clone)"));
         player.Tap(FireX, FireY);
-        Assert.Equal(7, Count("Bullet(Clone)"));
+        Assert.Equal(2, Count("Bullet(Clone)"));
         Find("ReloadObject").animation.Play("Reload");
         player.Tap(FireX, FireY);
-        Assert.Equal(7, Count("Bullet(Clone)"));
+        player.Run("hold Fire1");
+        Assert.Equal(2, Count("Bullet(Clone)"));
     }
 
     [Fact]

@@ -17,9 +17,9 @@ public class shoot1 : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-	// GetButton is true every frame the button is held, so this spawns one bullet per frame with
-	// no cooldown.
-	if(Input.GetButton("Fire1")) {
+	// GetButtonDown is true only in the frame the button is pressed, so each press fires one bullet,
+	// and none while the Reload animation plays, as a touch does.
+	if(Input.GetButtonDown("Fire1") && !ReloadObject.animation.IsPlaying("Reload")) {
 			// The bullet prefab needs a Rigidbody, or the force call below fails.
 			GameObject go = Instantiate(Bullet, SpawnPoint.position, SpawnPoint.rotation) as GameObject;
 			// go.rigidbody is the rigidbody component on game object go, we then use AddRelativeForce
