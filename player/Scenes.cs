@@ -96,7 +96,7 @@ public static class Scenes
         game.pauseMenuFont = new Font { name = "font" };
     }
 
-    /// <summary>001_part: rocks spawned in view, a gun that fires bullets forward, and a scope.</summary>
+    /// <summary>The rock shooter: rocks spawned in view, a gun that fires bullets forward, and a scope.</summary>
     static void Rocks()
     {
         var camera = MainCamera("Main Camera", new Vector3(0, 0, 0)).AddComponent<zoom>();
