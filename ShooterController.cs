@@ -630,20 +630,17 @@ public class ShooterController : MonoBehaviour
 		// out shots and keeps a reload from being interrupted.
 		if (!reload.animation.IsPlaying("relaod3") && !reload.animation.IsPlaying("sekme"))
 		{
-			int num = 0;
 			Touch[] touches = Input.touches;
 			// Every touch this frame is checked against all three buttons independently.
-			for (int num2 = touches.Length; num < num2; num++)
+			for (int i = 0; i < touches.Length; i++)
 			{
-				bool flag = touches[num].phase == TouchPhase.Began;
-				if (flag && FireButton.HitTest(touches[num].position))
+				if (touches[i].phase == TouchPhase.Began && FireButton.HitTest(touches[i].position))
 				{
 					this.audio.PlayOneShot(shoot);
 					reload.animation.Play("sekme");
 					// The guard keeps AmmoCount from going below zero. Sound, animation and
 					// raycast still run when it is already zero.
-					flag = (AmmoCount > 0);
-					if (flag)
+					if (AmmoCount > 0)
 					{
 						AmmoCount--;
 					}
@@ -659,212 +656,170 @@ public class ShooterController : MonoBehaviour
 					if (Physics.Raycast(ray, out hitInfo))
 					{
 						// Each shot deals 50 damage to the one enemy whose tag matches.
-						flag = (hitInfo.collider.tag == "asd");
-						if (flag)
+						if (hitInfo.collider.tag == "asd")
 						{
 							Health -= 50f;
 						}
-						flag = (hitInfo.collider.tag == "asd1");
-						if (flag)
+						if (hitInfo.collider.tag == "asd1")
 						{
 							Health1 -= 50f;
 						}
-						flag = (hitInfo.collider.tag == "asd2");
-						if (flag)
+						if (hitInfo.collider.tag == "asd2")
 						{
 							Health2 -= 50f;
 						}
-						flag = (hitInfo.collider.tag == "asd3");
-						if (flag)
+						if (hitInfo.collider.tag == "asd3")
 						{
 							Health3 -= 50f;
 						}
-						flag = (hitInfo.collider.tag == "asd4");
-						if (flag)
+						if (hitInfo.collider.tag == "asd4")
 						{
 							Health4 -= 50f;
 						}
-						flag = (hitInfo.collider.tag == "asd5");
-						if (flag)
+						if (hitInfo.collider.tag == "asd5")
 						{
 							Health5 -= 50f;
 						}
-						flag = (hitInfo.collider.tag == "asd6");
-						if (flag)
+						if (hitInfo.collider.tag == "asd6")
 						{
 							Health6 -= 50f;
 						}
-						flag = (hitInfo.collider.tag == "asd7");
-						if (flag)
+						if (hitInfo.collider.tag == "asd7")
 						{
 							Health7 -= 50f;
 						}
-						flag = (hitInfo.collider.tag == "asd8");
-						if (flag)
+						if (hitInfo.collider.tag == "asd8")
 						{
 							Health8 -= 50f;
 						}
-						flag = (hitInfo.collider.tag == "asd9");
-						if (flag)
+						if (hitInfo.collider.tag == "asd9")
 						{
 							Health9 -= 50f;
 						}
-						flag = (hitInfo.collider.tag == "asd10");
-						if (flag)
+						if (hitInfo.collider.tag == "asd10")
 						{
 							Health10 -= 50f;
 						}
-						flag = (hitInfo.collider.tag == "asd11");
-						if (flag)
+						if (hitInfo.collider.tag == "asd11")
 						{
 							Health11 -= 50f;
 						}
-						flag = (hitInfo.collider.tag == "asd12");
-						if (flag)
+						if (hitInfo.collider.tag == "asd12")
 						{
 							Health12 -= 50f;
 						}
-						flag = (hitInfo.collider.tag == "asd13");
-						if (flag)
+						if (hitInfo.collider.tag == "asd13")
 						{
 							Health13 -= 50f;
 						}
-						flag = (hitInfo.collider.tag == "asd14");
-						if (flag)
+						if (hitInfo.collider.tag == "asd14")
 						{
 							Health14 -= 50f;
 						}
-						flag = (hitInfo.collider.tag == "asd15");
-						if (flag)
+						if (hitInfo.collider.tag == "asd15")
 						{
 							Health15 -= 50f;
 						}
-						flag = (hitInfo.collider.tag == "asd16");
-						if (flag)
+						if (hitInfo.collider.tag == "asd16")
 						{
 							Health16 -= 50f;
 						}
-						flag = (hitInfo.collider.tag == "asd17");
-						if (flag)
+						if (hitInfo.collider.tag == "asd17")
 						{
 							Health17 -= 50f;
 						}
-						flag = (hitInfo.collider.tag == "asd18");
-						if (flag)
+						if (hitInfo.collider.tag == "asd18")
 						{
 							Health18 -= 50f;
 						}
-						flag = (hitInfo.collider.tag == "asd19");
-						if (flag)
+						if (hitInfo.collider.tag == "asd19")
 						{
 							Health19 -= 50f;
 						}
-						flag = (hitInfo.collider.tag == "asd20");
-						if (flag)
+						if (hitInfo.collider.tag == "asd20")
 						{
 							Health20 -= 50f;
 						}
-						flag = (hitInfo.collider.tag == "asd21");
-						if (flag)
+						if (hitInfo.collider.tag == "asd21")
 						{
 							Health21 -= 50f;
 						}
-						flag = (hitInfo.collider.tag == "asd22");
-						if (flag)
+						if (hitInfo.collider.tag == "asd22")
 						{
 							Health22 -= 50f;
 						}
-						flag = (hitInfo.collider.tag == "asd23");
-						if (flag)
+						if (hitInfo.collider.tag == "asd23")
 						{
 							Health23 -= 50f;
 						}
-						flag = (hitInfo.collider.tag == "asd24");
-						if (flag)
+						if (hitInfo.collider.tag == "asd24")
 						{
 							Health24 -= 50f;
 						}
-						flag = (hitInfo.collider.tag == "asd25");
-						if (flag)
+						if (hitInfo.collider.tag == "asd25")
 						{
 							Health25 -= 50f;
 						}
-						flag = (hitInfo.collider.tag == "asd26");
-						if (flag)
+						if (hitInfo.collider.tag == "asd26")
 						{
 							Health26 -= 50f;
 						}
-						flag = (hitInfo.collider.tag == "asd27");
-						if (flag)
+						if (hitInfo.collider.tag == "asd27")
 						{
 							Health27 -= 50f;
 						}
-						flag = (hitInfo.collider.tag == "asd28");
-						if (flag)
+						if (hitInfo.collider.tag == "asd28")
 						{
 							Health28 -= 50f;
 						}
-						flag = (hitInfo.collider.tag == "asd29");
-						if (flag)
+						if (hitInfo.collider.tag == "asd29")
 						{
 							Health29 -= 50f;
 						}
-						flag = (hitInfo.collider.tag == "asd30");
-						if (flag)
+						if (hitInfo.collider.tag == "asd30")
 						{
 							Health30 -= 50f;
 						}
-						flag = (hitInfo.collider.tag == "asd31");
-						if (flag)
+						if (hitInfo.collider.tag == "asd31")
 						{
 							Health31 -= 50f;
 						}
-						flag = (hitInfo.collider.tag == "asd32");
-						if (flag)
+						if (hitInfo.collider.tag == "asd32")
 						{
 							Health32 -= 50f;
 						}
-						flag = (hitInfo.collider.tag == "asd33");
-						if (flag)
+						if (hitInfo.collider.tag == "asd33")
 						{
 							Health33 -= 50f;
 						}
-						flag = (hitInfo.collider.tag == "asd34");
-						if (flag)
+						if (hitInfo.collider.tag == "asd34")
 						{
 							Health34 -= 50f;
 						}
-						flag = (hitInfo.collider.tag == "asd35");
-						if (flag)
+						if (hitInfo.collider.tag == "asd35")
 						{
 							Health35 -= 50f;
 						}
 					}
 				}
 				// Reload refills straight to 10 and writes the full label text directly.
-				flag = (touches[num].phase == TouchPhase.Began && ReloadButton.HitTest(touches[num].position));
-				if (flag)
+				if (touches[i].phase == TouchPhase.Began && ReloadButton.HitTest(touches[i].position))
 				{
 					reload.animation.Play("relaod3");
 					AmmoCount = 10;
 					AmmoLabel.text = "Ammo :  10 / 10";
 				}
-				flag = (touches[num].phase == TouchPhase.Began && ScopeButton.HitTest(touches[num].position));
-				if (flag)
+				if (touches[i].phase == TouchPhase.Began && ScopeButton.HitTest(touches[i].position))
 				{
 					// Parity of the press count decides the state: presses 1, 3, 5 turn the scope
 					// on and 2, 4, 6 turn it off. The count starts at its serialized value.
 					ScopeToggleCount++;
-					int num3 = ScopeToggleCount % 2;
-					flag = num3 == 1;
-					if (flag)
+					if (ScopeToggleCount % 2 == 1)
 					{
 						enableAim = true;
 						scopeCam.camera.fieldOfView = 15f;
 					}
-					num3 = ScopeToggleCount % 2;
-					flag = num3 == 0;
-					if (flag)
+					if (ScopeToggleCount % 2 == 0)
 					{
 						enableAim = false;
 						scopeCam.camera.fieldOfView = 15f;
@@ -882,28 +837,23 @@ public class ShooterController : MonoBehaviour
 		}
 		// Thresholds are compared for equality, so each load fires on the frame KillCount equals
 		// that exact value.
-		bool flag2 = KillCount == KillsForLevel1;
-		if (flag2)
+		if (KillCount == KillsForLevel1)
 		{
 			Application.LoadLevel("nextlevel");
 		}
-		flag2 = (KillCount == KillsForLevel2);
-		if (flag2)
+		if (KillCount == KillsForLevel2)
 		{
 			Application.LoadLevel("nextlevel1");
 		}
-		flag2 = (KillCount == KillsForLevel3);
-		if (flag2)
+		if (KillCount == KillsForLevel3)
 		{
 			Application.LoadLevel("nextlevel2");
 		}
-		flag2 = (KillCount == KillsForLevel4);
-		if (flag2)
+		if (KillCount == KillsForLevel4)
 		{
 			Application.LoadLevel("nextlevel3");
 		}
-		flag2 = (KillCount == 103);
-		if (flag2)
+		if (KillCount == 103)
 		{
 			Application.LoadLevel("nextlevel4");
 		}
