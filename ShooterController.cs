@@ -339,7 +339,7 @@ public class ShooterController : MonoBehaviour
 		KillsForLevel3 = 46;
 		KillsForLevel4 = 72;
 		AmmoCount = 10;
-		AmmoLabel.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("Ammo : ", AmmoCount), " / 10");
+		AmmoLabel.text = "Ammo : " + AmmoCount + " / 10";
 	}
 
 	public virtual void OnGUI()
@@ -644,7 +644,7 @@ public class ShooterController : MonoBehaviour
 					{
 						AmmoCount--;
 					}
-					AmmoLabel.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("Ammo : ", AmmoCount), " / 10");
+					AmmoLabel.text = "Ammo : " + AmmoCount + " / 10";
 					// The ray always goes through the centre of the main camera, whether or not
 					// the scope is shown. Integer division floors odd sizes: a width of 1281 gives
 					// x = 640.

@@ -1,13 +1,7 @@
-// Stand-in for Boo's runtime, not its code: the one helper the converted scripts call.
-// The empty namespaces below stand for Unity's UI and UnityScript's library, which the scripts
-// name in their using lines and do not use.
+// Stand-in for the namespaces that the scripts name in their using lines and do not use: Boo's
+// runtime, Unity's UI and UnityScript's library. Empty, as nothing in them is called.
 namespace Boo.Lang.Runtime
 {
-    public static class RuntimeServices
-    {
-        /// <summary>UnityScript's + on a string: concatenation.</summary>
-        public static string op_Addition(string lhs, object rhs) => lhs + rhs;
-    }
 }
 
 namespace UnityEngine.UI
