@@ -43,8 +43,7 @@ public class sss : MonoBehaviour
 
     public virtual void Update()
     {
-        bool x = true;
-        // The best score is reread from PlayerPrefs every frame, so a value saved by line 127 is
+        // The best score is reread from PlayerPrefs every frame, so a value saved on a tap below is
         // seen on the next frame.
         geneltoplam = PlayerPrefs.GetInt("geneltoplam");
         Debug.Log(geneltoplam);
@@ -55,7 +54,7 @@ public class sss : MonoBehaviour
         {
             // Moves the target to a fixed spot when time runs out.
             transform.position = new Vector3(100, 100, 0.4f);
-            if (pauseEnabled == x)
+            if (pauseEnabled)
             {
                 pauseEnabled = false;
                 Time.timeScale = 1;
@@ -95,11 +94,11 @@ public class sss : MonoBehaviour
                         // plays on the tap that ties the best score.
                         if (puan >= geneltoplam) this.audio.PlayOneShot(sou1);
                         aaa.animation.Play("isik1");
-                        System.Int32 xPos;
+                        int xPos;
                         // The cast truncates toward zero, so x lands in -2..5 and any value
                         // between -1 and 1 becomes 0, which makes 0 more frequent.
                         xPos = (int)UnityEngine.Random.Range(-2.05f, 6);
-                        System.Int32 yPos;
+                        int yPos;
                         // The integer overload excludes the upper bound, so y lands in -7..5.
                         yPos = UnityEngine.Random.Range(-7, 6);
                         transform.position = new Vector3(xPos, yPos, 0.4f);
@@ -120,27 +119,27 @@ public class sss : MonoBehaviour
                         if (puan >= 60 && puan <= 79)
                         {
                             plane.renderer.material.mainTexture = this.top2;
-                            timerMax = (float)1.5;
+                            timerMax = 1.5f;
                         }
                         if (puan >= 80 && puan <= 99)
                         {
                             plane.renderer.material.mainTexture = this.top3;
-                            timerMax = (float)1.2;
+                            timerMax = 1.2f;
                         }
                         if (puan >= 100 && puan <= 149)
                         {
                             plane.renderer.material.mainTexture = this.top4;
-                            timerMax = (float)0.8;
+                            timerMax = 0.8f;
                         }
                         if (puan >= 150 && puan <= 249)
                         {
                             plane.renderer.material.mainTexture = this.top2;
-                            timerMax = (float)0.5;
+                            timerMax = 0.5f;
                         }
                         if (puan >= 250)
                         {
                             plane.renderer.material.mainTexture = this.top1;
-                            timerMax = (float)0.3;
+                            timerMax = 0.3f;
                         }
                         // The best score is only written when it is strictly beaten, and it is
                         // saved on every such tap rather than at game end.
@@ -153,7 +152,6 @@ public class sss : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        bool x = true;
         // Width is half the screen scaled by timer/timerMax. On an 800-pixel-wide screen, 1 s into
         // a 5 s limit gives 400 / 5 = 80 pixels, so the bar fills as time runs out.
         GUI.Box(new Rect(10, 10, Screen.width / 2 / (timerMax / timer), 40), "///////////////////////////////////////////////////////7");
@@ -161,7 +159,7 @@ public class sss : MonoBehaviour
         GUI.Box(new Rect(10, 10, Screen.width / 2, 40), string.Empty);
         GUI.skin.box.font = pauseMenuFont;
         GUI.skin.button.font = pauseMenuFont;
-        if (pauseEnabled == x)
+        if (pauseEnabled)
         {
             GUI.Box(new Rect(Screen.width / 2 - 170, Screen.height / 2 - 200, 300, 400), "BEST : " + geneltoplam);
             if (GUI.Button(new Rect(Screen.width / 2 - 170, Screen.height / 2 - 100, 300, 100), "NEW GAME"))
