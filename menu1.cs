@@ -15,12 +15,12 @@ public class menu1 : MonoBehaviour
         GUI.skin.box.font = pauseMenuFont;
         GUI.skin.button.font = pauseMenuFont;
         // Integer division: at 1024x768 the box starts at (262, 264) and spans 250x250.
-        GUI.Box(new Rect((float)((Screen.width / 2) - 250), (float)((Screen.height / 2) - 120), 250f, 250f), "MAIN MENU");
-        if (GUI.Button(new Rect((float)((Screen.width / 2) - 250), (float)((Screen.height / 2) - 60), 250f, 70f), "NEW GAME"))
+        GUI.Box(new Rect(Screen.width / 2 - 250, Screen.height / 2 - 120, 250f, 250f), "MAIN MENU");
+        if (GUI.Button(new Rect(Screen.width / 2 - 250, Screen.height / 2 - 60, 250f, 70f), "NEW GAME"))
         {
             Application.LoadLevel("Zombie1");
         }
-        if (GUI.Button(new Rect((float)((Screen.width / 2) - 250), (float)((Screen.height / 2) + 60), 250f, 70f), "QUIT"))
+        if (GUI.Button(new Rect(Screen.width / 2 - 250, Screen.height / 2 + 60, 250f, 70f), "QUIT"))
         {
             Application.Quit();
         }

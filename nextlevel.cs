@@ -16,12 +16,12 @@ public class nextlevel : MonoBehaviour
         // afterwards uses them too.
         GUI.skin.box.font = pauseMenuFont;
         GUI.skin.button.font = pauseMenuFont;
-        GUI.Box(new Rect((float)((Screen.width / 2) - 250), (float)((Screen.height / 2) - 120), 250f, 250f), "WELL DONE");
-        if (GUI.Button(new Rect((float)((Screen.width / 2) - 250), (float)((Screen.height / 2) - 60), 250f, 70f), "NEXT LEVEL"))
+        GUI.Box(new Rect(Screen.width / 2 - 250, Screen.height / 2 - 120, 250f, 250f), "WELL DONE");
+        if (GUI.Button(new Rect(Screen.width / 2 - 250, Screen.height / 2 - 60, 250f, 70f), "NEXT LEVEL"))
         {
             Application.LoadLevel("Zombie2");
         }
-        if (GUI.Button(new Rect((float)((Screen.width / 2) - 250), (float)((Screen.height / 2) + 60), 250f, 70f), "QUIT"))
+        if (GUI.Button(new Rect(Screen.width / 2 - 250, Screen.height / 2 + 60, 250f, 70f), "QUIT"))
         {
             Application.Quit();
         }

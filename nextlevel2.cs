@@ -14,13 +14,13 @@ public class nextlevel2 : MonoBehaviour
     {
         GUI.skin.box.font = pauseMenuFont;
         GUI.skin.button.font = pauseMenuFont;
-        GUI.Box(new Rect((float)((Screen.width / 2) - 250), (float)((Screen.height / 2) - 120), 250f, 250f), "WELL DONE");
-        if (GUI.Button(new Rect((float)((Screen.width / 2) - 250), (float)((Screen.height / 2) - 60), 250f, 70f), "NEXT LEVEL"))
+        GUI.Box(new Rect(Screen.width / 2 - 250, Screen.height / 2 - 120, 250f, 250f), "WELL DONE");
+        if (GUI.Button(new Rect(Screen.width / 2 - 250, Screen.height / 2 - 60, 250f, 70f), "NEXT LEVEL"))
         {
             // The scene name must match a scene included in the build, or loading fails.
             Application.LoadLevel("Zombie4");
         }
-        if (GUI.Button(new Rect((float)((Screen.width / 2) - 250), (float)((Screen.height / 2) + 60), 250f, 70f), "QUIT"))
+        if (GUI.Button(new Rect(Screen.width / 2 - 250, Screen.height / 2 + 60, 250f, 70f), "QUIT"))
         {
             Application.Quit();
         }
